@@ -2,6 +2,7 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -11,6 +12,12 @@ namespace WindowsApplication1
 	public class Form1 : Form
 	{
 		private IContainer components;
+
+		[AccessedThroughProperty("TextBox1")]
+		private TextBox _TextBox1;
+
+		[AccessedThroughProperty("Button1")]
+		private Button _Button1;
 
 		[AccessedThroughProperty("DataGridView1")]
 		private DataGridView _DataGridView1;
@@ -60,6 +67,8 @@ namespace WindowsApplication1
 		[DebuggerStepThrough]
 		private void InitializeComponent()
 		{
+			TextBox1 = new System.Windows.Forms.TextBox();
+			Button1 = new System.Windows.Forms.Button();
 			DataGridView1 = new System.Windows.Forms.DataGridView();
 			CheckBox1 = new System.Windows.Forms.CheckBox();
 			Button2 = new System.Windows.Forms.Button();
@@ -67,6 +76,16 @@ namespace WindowsApplication1
 			Button7 = new System.Windows.Forms.Button();
 			((ISupportInitialize)DataGridView1).BeginInit();
 			this.SuspendLayout();
+			TextBox1.Location = new System.Drawing.Point(12, 14);
+			TextBox1.Name = "TextBox1";
+			TextBox1.Size = new System.Drawing.Size(375, 19);
+			TextBox1.TabIndex = 0;
+			Button1.Location = new System.Drawing.Point(393, 12);
+			Button1.Name = "Button1";
+			Button1.Size = new System.Drawing.Size(75, 25);
+			Button1.TabIndex = 1;
+			Button1.Text = "読込";
+			Button1.UseVisualStyleBackColor = true;
 			DataGridView1.AllowUserToAddRows = false;
 			DataGridView1.Columns.Add("Column1", "元のファイル名");
 			DataGridView1.Columns.Add("Column2", "変更後ファイル名");
@@ -111,11 +130,50 @@ namespace WindowsApplication1
 			this.Controls.Add(CheckBox1);
 			this.Controls.Add(Button2);
 			this.Controls.Add(DataGridView1);
+			this.Controls.Add(Button1);
+			this.Controls.Add(TextBox1);
 			this.Name = "Form1";
 			this.Text = "ファイル名一括変更";
 			((ISupportInitialize)DataGridView1).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
+		}
+
+		internal virtual TextBox TextBox1
+		{
+			get
+			{
+				return _TextBox1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				_TextBox1 = value;
+			}
+		}
+
+		internal virtual Button Button1
+		{
+			get
+			{
+				return _Button1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				EventHandler handler = Button1_Click;
+				Button button = _Button1;
+				if (button != null)
+				{
+					button.Click -= handler;
+				}
+				_Button1 = value;
+				button = _Button1;
+				if (button != null)
+				{
+					button.Click += handler;
+				}
+			}
 		}
 
 		internal virtual DataGridView DataGridView1
@@ -192,6 +250,25 @@ namespace WindowsApplication1
 			{
 				_Button7 = value;
 			}
+		}
+
+		private void Button1_Click(object sender, EventArgs e)
+		{
+			if (!Directory.Exists(TextBox1.Text))
+			{
+				MessageBox.Show("フォルダが見つかりません。");
+				return;
+			}
+			// Sorted by name, since the serial numbers follow the row order.
+			string[] files = Directory.GetFiles(TextBox1.Text);
+			Array.Sort(files, StringComparer.Ordinal);
+			DataGridView1.Rows.Clear();
+			foreach (string file in files)
+			{
+				DataGridView1.Rows.Add(Path.GetFileName(file));
+			}
+			Button5.Enabled = false;
+			Button7.Enabled = false;
 		}
 
 		private void Button2_Click(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WindowsApplication1.My;
@@ -33,9 +34,40 @@ namespace WindowsApplication1.Tests
 			Assert.True(form2.IsDisposed);
 		}
 
-		private static string[] NewNames(Form1 form1)
+		private static string[] Column(Form1 form1, int column)
 		{
-			return form1.DataGridView1.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[1].Value).ToArray();
+			return form1.DataGridView1.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[column].Value).ToArray();
+		}
+
+		private static string NewFolder(params string[] files)
+		{
+			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(folder);
+			foreach (string file in files)
+			{
+				File.WriteAllText(Path.Combine(folder, file), file);
+			}
+			return folder;
+		}
+
+		// Clicks the button and closes the message box it shows; false when it shows none.
+		private static bool ClickClosingMessage(Button button)
+		{
+			bool shown = false;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+					{
+						shown = true;
+						form.Close();
+					}
+				};
+				timer.Start();
+				button.PerformClick();
+			}
+			return shown;
 		}
 
 		[Fact]
@@ -43,12 +75,12 @@ namespace WindowsApplication1.Tests
 		{
 			Form1 form1 = ShownForm1("a.jpg", "b.tar.gz", "c");
 			Number("img", 2);
-			Assert.Equal(new[] { "img001.jpg", "img002.gz", "img003" }, NewNames(form1));
+			Assert.Equal(new[] { "img001.jpg", "img002.gz", "img003" }, Column(form1, 1));
 			Assert.True(form1.Button5.Enabled);
 			Assert.True(form1.Button7.Enabled);
 			form1.CheckBox1.Checked = false;
 			Number("img", 1);
-			Assert.Equal(new[] { "img01", "img02", "img03" }, NewNames(form1));
+			Assert.Equal(new[] { "img01", "img02", "img03" }, Column(form1, 1));
 		}
 
 		[Fact]
@@ -58,7 +90,29 @@ namespace WindowsApplication1.Tests
 			form1.DataGridView1.Rows[0].Cells[1].Value = "old";
 			form1.Button2.PerformClick();
 			MyProject.Forms.Form2.Button2.PerformClick();
-			Assert.Equal(new[] { "old" }, NewNames(form1));
+			Assert.Equal(new[] { "old" }, Column(form1, 1));
+		}
+
+		[Fact]
+		public void LoadListsTheFilesOfTheFolderInNameOrder()
+		{
+			string folder = NewFolder("c", "b.tar.gz", "a.jpg");
+			Directory.CreateDirectory(Path.Combine(folder, "sub"));
+			Form1 form1 = ShownForm1("old");
+			form1.TextBox1.Text = folder;
+			Assert.False(ClickClosingMessage(form1.Button1));
+			Assert.Equal(new[] { "a.jpg", "b.tar.gz", "c" }, Column(form1, 0));
+			Number("img", 2);
+			Assert.Equal(new[] { "img001.jpg", "img002.gz", "img003" }, Column(form1, 1));
+		}
+
+		[Fact]
+		public void LoadOfAMissingFolderSaysSoAndKeepsTheList()
+		{
+			Form1 form1 = ShownForm1("a.jpg");
+			form1.TextBox1.Text = Path.Combine(NewFolder(), "missing");
+			Assert.True(ClickClosingMessage(form1.Button1));
+			Assert.Equal(new[] { "a.jpg" }, Column(form1, 0));
 		}
 	}
 }
