@@ -235,7 +235,18 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler handler = Button5_Click;
+				Button button = _Button5;
+				if (button != null)
+				{
+					button.Click -= handler;
+				}
 				_Button5 = value;
+				button = _Button5;
+				if (button != null)
+				{
+					button.Click += handler;
+				}
 			}
 		}
 
@@ -248,7 +259,18 @@ namespace WindowsApplication1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler handler = Button7_Click;
+				Button button = _Button7;
+				if (button != null)
+				{
+					button.Click -= handler;
+				}
 				_Button7 = value;
+				button = _Button7;
+				if (button != null)
+				{
+					button.Click += handler;
+				}
 			}
 		}
 
@@ -275,6 +297,33 @@ namespace WindowsApplication1
 		{
 			// Show, not ShowDialog: Close disposes the dialog, so each opening gets a fresh one.
 			My.MyProject.Forms.Form2.Show();
+		}
+
+		private void Button5_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				foreach (DataGridViewRow row in DataGridView1.Rows)
+				{
+					File.Move(Path.Combine(TextBox1.Text, Conversions.ToString(row.Cells[0].Value)), Path.Combine(TextBox1.Text, Conversions.ToString(row.Cells[1].Value)));
+				}
+			}
+			catch (IOException ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
+			// Reloading lists what is now on disk and disables Button5 and Button7 again.
+			Button1_Click(sender, e);
+		}
+
+		private void Button7_Click(object sender, EventArgs e)
+		{
+			foreach (DataGridViewRow row in DataGridView1.Rows)
+			{
+				row.Cells[1].Value = null;
+			}
+			Button5.Enabled = false;
+			Button7.Enabled = false;
 		}
 	}
 }

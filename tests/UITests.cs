@@ -50,6 +50,15 @@ namespace WindowsApplication1.Tests
 			return folder;
 		}
 
+		private static Form1 LoadedForm1(string folder)
+		{
+			Form1 form1 = ShownForm1("old");
+			form1.TextBox1.Text = folder;
+			form1.Button1.PerformClick();
+			Number("img", 2);
+			return form1;
+		}
+
 		// Clicks the button and closes the message box it shows; false when it shows none.
 		private static bool ClickClosingMessage(Button button)
 		{
@@ -98,11 +107,8 @@ namespace WindowsApplication1.Tests
 		{
 			string folder = NewFolder("c", "b.tar.gz", "a.jpg");
 			Directory.CreateDirectory(Path.Combine(folder, "sub"));
-			Form1 form1 = ShownForm1("old");
-			form1.TextBox1.Text = folder;
-			Assert.False(ClickClosingMessage(form1.Button1));
+			Form1 form1 = LoadedForm1(folder);
 			Assert.Equal(new[] { "a.jpg", "b.tar.gz", "c" }, Column(form1, 0));
-			Number("img", 2);
 			Assert.Equal(new[] { "img001.jpg", "img002.gz", "img003" }, Column(form1, 1));
 		}
 
@@ -113,6 +119,36 @@ namespace WindowsApplication1.Tests
 			form1.TextBox1.Text = Path.Combine(NewFolder(), "missing");
 			Assert.True(ClickClosingMessage(form1.Button1));
 			Assert.Equal(new[] { "a.jpg" }, Column(form1, 0));
+		}
+
+		[Fact]
+		public void RunRenamesTheFilesAndReloadsTheList()
+		{
+			string folder = NewFolder("a.jpg", "b.tar.gz", "c");
+			Form1 form1 = LoadedForm1(folder);
+			Assert.False(ClickClosingMessage(form1.Button5));
+			Assert.Equal(new[] { "img001.jpg", "img002.gz", "img003" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name));
+			Assert.Equal(new[] { "img001.jpg", "img002.gz", "img003" }, Column(form1, 0));
+			Assert.False(form1.Button5.Enabled);
+		}
+
+		[Fact]
+		public void RunStopsAtAFailedRenameAndShowsWhatIsOnDisk()
+		{
+			// a.jpg becomes img001.jpg; b.jpg cannot become img002.jpg, which is there already.
+			Form1 form1 = LoadedForm1(NewFolder("a.jpg", "b.jpg", "img002.jpg"));
+			Assert.True(ClickClosingMessage(form1.Button5));
+			Assert.Equal(new[] { "b.jpg", "img001.jpg", "img002.jpg" }, Column(form1, 0));
+		}
+
+		[Fact]
+		public void ClearEmptiesTheNewNamesAndDisablesTheActions()
+		{
+			Form1 form1 = LoadedForm1(NewFolder("a.jpg"));
+			form1.Button7.PerformClick();
+			Assert.Equal(new string[] { null }, Column(form1, 1));
+			Assert.False(form1.Button5.Enabled);
+			Assert.False(form1.Button7.Enabled);
 		}
 	}
 }
